@@ -20,13 +20,17 @@ public class RecordTests
         }
     }
 
+    static void WriteInt32s(IntPtr native, int offset, params int[] values)
+    {
+        for (int i = 0; i < values.Length; i++)
+            Marshal.WriteInt32(native, offset + 4 * i, values[i]);
+    }
+
     static ISCT_CYCLE_DATA_CLR ReadCycle() => Read<ISCT_CYCLE_DATA_CLR>(96, p =>
     {
         Marshal.WriteInt64(p, 0, 0x0102030405060708);
         Marshal.WriteInt64(p, 8, 0x1112131415161718);
-        int[] ints = { 300, 5, 2, 7, 8, 9, 10, 1, 0, 1, 4, 3, 2, 1, 0, 1, 0, 1, 55 };
-        for (int i = 0; i < ints.Length; i++)
-            Marshal.WriteInt32(p, 16 + 4 * i, ints[i]);
+        WriteInt32s(p, 16, 300, 5, 2, 7, 8, 9, 10, 1, 0, 1, 4, 3, 2, 1, 0, 1, 0, 1, 55);
     });
 
     [Fact]
@@ -53,12 +57,7 @@ public class RecordTests
         Assert.Equal(0x2122232425262728, error.ErrorTimeStamp);
         Assert.Equal(-5, error.ErrorCode);
 
-        var outlook = Read<ISCT_OUTLOOK_UPDATE_DATA_CLR>(24, p =>
-        {
-            int[] ints = { 40, 12, 3, 2, 0, 1 };
-            for (int i = 0; i < ints.Length; i++)
-                Marshal.WriteInt32(p, 4 * i, ints[i]);
-        });
+        var outlook = Read<ISCT_OUTLOOK_UPDATE_DATA_CLR>(24, p => WriteInt32s(p, 0, 40, 12, 3, 2, 0, 1));
         Assert.Equal(new uint[] { 40, 12, 3, 2 }, new[] { outlook.TotalEmails, outlook.TotalUnreadEmails, outlook.EmailReceived, outlook.EmailSent });
         Assert.False(outlook.OutlookOnline);
         Assert.True(outlook.VPNUsed);
