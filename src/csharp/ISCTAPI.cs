@@ -214,4 +214,4 @@ public class ISCT_CYCLE_DATA_CLR
     public bool PerioidicWakeEnabled;
     public bool OverTemperatureDetected;
     public Int32 BatteryLevel;
-};
+}
